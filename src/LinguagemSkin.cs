@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.VFX;
 using UnityEngine.AI;
-using TMPro;
-using Photon.Pun;
-using Cainos.PixelArtPlatformer_VillageProps;
 
 public class LinguagemSkin : MonoBehaviour
 {

@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.VFX;
 using UnityEngine.AI;
-using TMPro;
-using Photon.Pun;
-using Cainos.PixelArtPlatformer_VillageProps;
 
 /// <summary>
 /// Same language and music setup as Linguagemlv3, plus the tempo label, which must be assigned too.

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using TMPro;
-using Photon.Pun;
-using Photon.Realtime;
 
 public class menu : MonoBehaviour
 {
