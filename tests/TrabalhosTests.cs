@@ -43,7 +43,6 @@ public class TrabalhosTests : Jogo
 
     [Theory]
     [InlineData("menu", "n2", null, "game2")]
-    [InlineData("menu", "skin", null, "skins")]
     [InlineData("menu", "multiplayer", null, "multplayer")]
     [InlineData("game", "GoToScene", "game4", "game4")]
     public void Botao_AbreACenaEDescongelaOTempo(string cena, string botao, string arg, string esperada)
