@@ -24,14 +24,6 @@ public abstract class Jogo
         Engine.Frame(Cenas.Quadro);
     }
 
-    protected static void Esperar(float segundos)
-    {
-        for (int i = (int)(segundos * 60); i > 0; i--)
-        {
-            Engine.Frame(Cenas.Quadro);
-        }
-    }
-
     protected static GameObject[] Objetos() => SceneManager.GetActiveScene().GetRootGameObjects();
 
     protected static GameObject Objeto(string nome) => Array.Find(Objetos(), o => o.name == nome);

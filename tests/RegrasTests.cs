@@ -114,15 +114,15 @@ public class RegrasTests : Jogo
         Carregar("game");
         GameObject tanque = Objeto("inimigo1");
         Objeto("player").transform.position = new Vector3(100, 0, 100);
-        Esperar(4.5f);
+        Cenas.Esperar(4.5f);
         Assert.Equal(new Vector3(0, 0, 0), tanque.GetComponent<NavMeshAgent>().destination);
-        Esperar(1);
+        Cenas.Esperar(1);
         Vector3 passeio = tanque.GetComponent<NavMeshAgent>().destination;
         Assert.NotEqual(new Vector3(0, 0, 0), passeio);
         Assert.True(Distancia(passeio, tanque.transform.position) <= 20);
         Carregar("game2");
         Objeto("player").transform.position = new Vector3(100, 0, 100);
-        Esperar(6);
+        Cenas.Esperar(6);
         Assert.Equal(new Vector3(0, 0, 0), Objeto("inimigo1").GetComponent<NavMeshAgent>().destination);
     }
 
@@ -130,11 +130,11 @@ public class RegrasTests : Jogo
     public void Inimigo_SomDoTiroSoComSomLigado()
     {
         Carregar("game2");
-        Esperar(1.1f);
+        Cenas.Esperar(1.1f);
         Assert.False(Objeto("inimigo1").GetComponent<AudioSource>().isPlaying);
         PlayerPrefs.SetString("som", "on");
         Carregar("game2");
-        Esperar(1.1f);
+        Cenas.Esperar(1.1f);
         AudioSource som = Objeto("inimigo1").GetComponent<AudioSource>();
         Assert.True(som.isPlaying);
         Assert.Equal("tiro", som.clip.name);
@@ -144,7 +144,7 @@ public class RegrasTests : Jogo
     public void Bala_ObjetoSemTagNaoARemove()
     {
         Carregar("game");
-        Esperar(1.1f);
+        Cenas.Esperar(1.1f);
         GameObject bala = Objeto("Bala(Clone)");
         Cenas.Atingir("Bala(Clone)", "Untagged");
         Assert.Contains(bala, Objetos());
@@ -194,7 +194,7 @@ public class RegrasTests : Jogo
                 Cenas.Atingir(o.name, tag, vezes);
             }
         }
-        Esperar(segundos);
+        Cenas.Esperar(segundos);
         Engine.Frame(Cenas.Quadro);
         Assert.True(Conquista(conquista));
         Assert.Equal(0, Time.timeScale);

@@ -81,14 +81,14 @@ public class TrabalhosTests : Jogo
         Vector3 alvo = Script<Cameramenu>().target.transform.position;
         Vector3 antes = Objeto("camera").transform.position;
         Vector3 destino = Script<InimigoMenu>().agent.destination;
-        Esperar(5);
+        Cenas.Esperar(5);
         Vector3 depois = Objeto("camera").transform.position;
         Assert.NotEqual(antes, depois);
         Assert.Equal(Distancia(antes, alvo), Distancia(depois, alvo), 2);
         Assert.Equal(antes.y, depois.y, 3);
         Assert.NotEqual(destino, Script<InimigoMenu>().agent.destination);
         Assert.NotNull(Objeto("Tanks"));
-        Esperar(5);
+        Cenas.Esperar(5);
         Assert.Null(Objeto("Tanks"));
         Assert.Equal(Objeto("ITanks(Clone)"), Script<ControladorMenu>().Tanks);
         Assert.True(Script<ControladorMenu>().Tanks.activeSelf);
@@ -169,7 +169,7 @@ public class TrabalhosTests : Jogo
         Carregar("game3");
         Cenas.Clicar("ConectarGoogle");
         Vector3 inicio = Objeto("caminhao").transform.position;
-        Esperar(1);
+        Cenas.Esperar(1);
         Assert.True(Objeto("caminhao").transform.position.x > inicio.x);
         Cenas.Atingir("caminhao", "destino");
         Engine.Frame(Cenas.Quadro);
@@ -185,9 +185,9 @@ public class TrabalhosTests : Jogo
     {
         Carregar("game4");
         Cenas.Clicar("ConectarGoogle");
-        Esperar(59);
+        Cenas.Esperar(59);
         Assert.False(Objeto("fim").activeSelf);
-        Esperar(1.1f);
+        Cenas.Esperar(1.1f);
         Assert.Equal("Parabens", Script<Base2>().tfim.text);
         Assert.Equal("50", Script<Base2>().recompensa.text);
         Assert.True(Objeto("proximafase").activeSelf);
@@ -218,7 +218,7 @@ public class TrabalhosTests : Jogo
         Carregar("game");
         Cenas.Clicar("ConectarGoogle");
         Vector3 player = Objeto("player").transform.position;
-        Esperar(2.5f);
+        Cenas.Esperar(2.5f);
         Assert.Equal(10, Array.FindAll(Objetos(), o => o.name == "Bala(Clone)").Length);
         Assert.All(Array.FindAll(Objetos(), o => o.GetComponent<Inimigo>() != null), o => Assert.Equal(player, o.GetComponent<NavMeshAgent>().destination));
         Cenas.Atingir("inimigo1", "bala", 4);
@@ -234,16 +234,16 @@ public class TrabalhosTests : Jogo
     public void Bala_AndaParaAFrenteESomeDepoisDe10Segundos()
     {
         Carregar("game");
-        Esperar(1.1f);
+        Cenas.Esperar(1.1f);
         GameObject bala = Objeto("Bala(Clone)");
         Vector3 antes = bala.transform.position;
         Vector3 player = Objeto("player").transform.position;
         float d = Distancia(antes, player);
         Engine.Frame(Cenas.Quadro);
         Perto(new Vector3(antes.x + (player.x - antes.x) / d, antes.y + (player.y - antes.y) / d, antes.z + (player.z - antes.z) / d), bala.transform.position);
-        Esperar(9.8f);
+        Cenas.Esperar(9.8f);
         Assert.Contains(bala, Objetos());
-        Esperar(0.3f);
+        Cenas.Esperar(0.3f);
         Assert.DoesNotContain(bala, Objetos());
         GameObject outra = Objeto("Bala(Clone)");
         Cenas.Atingir("Bala(Clone)", "map");

@@ -16,6 +16,15 @@ public static class Cenas
     /// <summary>One frame at 60 frames a second.</summary>
     public const float Quadro = 1f / 60;
 
+    /// <summary>That many seconds of frames, 60 a second.</summary>
+    public static void Esperar(float segundos)
+    {
+        for (int i = (int)(segundos * 60); i > 0; i--)
+        {
+            Engine.Frame(Quadro);
+        }
+    }
+
     /// <summary>Builds each scene as it loads.</summary>
     public static void Registrar()
     {

@@ -42,10 +42,7 @@ while (!saiu && (linha = Console.ReadLine()) != null)
     }
     if (p[0] == "wait")
     {
-        for (int i = (int)(float.Parse(p[1], CultureInfo.InvariantCulture) * 60); i > 0; i--)
-        {
-            Engine.Frame(Cenas.Quadro);
-        }
+        Cenas.Esperar(float.Parse(p[1], CultureInfo.InvariantCulture));
     }
     else if (p[0] == "hit")
     {
