@@ -34,6 +34,17 @@ public abstract class Jogo
 
     protected static bool Conquista(string nome) => Social.Active.achievements.ContainsKey("ACHIEVEMENT_ID_" + nome);
 
+    /// <summary>A won level's end screen: its result, reward 50, the next button, time frozen, the achievement reported.</summary>
+    protected static void Venceu(Text tfim, Text premio, string resultado, string conquista)
+    {
+        Assert.Equal(resultado, tfim.text);
+        Assert.Equal("50", premio.text);
+        Assert.True(Objeto("fim").activeSelf);
+        Assert.True(Objeto("proximafase").activeSelf);
+        Assert.Equal(0, Time.timeScale);
+        Assert.True(Conquista(conquista));
+    }
+
     protected static float Distancia(Vector3 a, Vector3 b) =>
         MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
 

@@ -138,12 +138,7 @@ public class TrabalhosTests : Jogo
         }
         Engine.Frame(Cenas.Quadro);
         Assert.Equal("5", Texto("progresso"));
-        Assert.True(Objeto("fim").activeSelf);
-        Assert.True(Objeto("proximafase").activeSelf);
-        Assert.Equal("50", Script<ControladorLv1>().recompensa.text);
-        Assert.Equal("Parabéns", Script<ControladorLv1>().tfim.text);
-        Assert.Equal(0, Time.timeScale);
-        Assert.True(Conquista("FASE1"));
+        Venceu(Script<ControladorLv1>().tfim, Script<ControladorLv1>().recompensa, "Parabéns", "FASE1");
     }
 
     [Fact]
@@ -156,11 +151,7 @@ public class TrabalhosTests : Jogo
         Assert.False(Objeto("fim").activeSelf);
         Cenas.Atingir("base", "bala", 49);
         Assert.Equal(0, Script<Base>().barravida.size, 4);
-        Assert.Equal("Parabéns", Script<Base>().tfim.text);
-        Assert.Equal("50", Script<Base>().recompensa.text);
-        Assert.True(Objeto("proximafase").activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.True(Conquista("FASE2"));
+        Venceu(Script<Base>().tfim, Script<Base>().recompensa, "Parabéns", "FASE2");
     }
 
     [Fact]
@@ -173,11 +164,7 @@ public class TrabalhosTests : Jogo
         Assert.True(Objeto("caminhao").transform.position.x > inicio.x);
         Cenas.Atingir("caminhao", "destino");
         Engine.Frame(Cenas.Quadro);
-        Assert.Equal("Voce Conseguiu", Script<Caminhao>().tfim.text);
-        Assert.Equal("50", Script<Caminhao>().moedas.text);
-        Assert.True(Objeto("proximafase").activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.True(Conquista("FASE3"));
+        Venceu(Script<Caminhao>().tfim, Script<Caminhao>().moedas, "Voce Conseguiu", "FASE3");
     }
 
     [Fact]
@@ -188,11 +175,7 @@ public class TrabalhosTests : Jogo
         Cenas.Esperar(59);
         Assert.False(Objeto("fim").activeSelf);
         Cenas.Esperar(1.1f);
-        Assert.Equal("Parabens", Script<Base2>().tfim.text);
-        Assert.Equal("50", Script<Base2>().recompensa.text);
-        Assert.True(Objeto("proximafase").activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.True(Conquista("FASE4"));
+        Venceu(Script<Base2>().tfim, Script<Base2>().recompensa, "Parabens", "FASE4");
     }
 
     [Fact]
@@ -205,11 +188,7 @@ public class TrabalhosTests : Jogo
         Assert.True(Objeto("caminhao").transform.position.x < inicio.x);
         Assert.False(Objeto("fim").activeSelf);
         Cenas.Atingir("caminhao", "bala");
-        Assert.Equal("Voce Conseguiu", Script<Caminhao2>().tfim.text);
-        Assert.Equal("50", Script<Caminhao2>().moedas.text);
-        Assert.True(Objeto("proximafase").activeSelf);
-        Assert.Equal(0, Time.timeScale);
-        Assert.True(Conquista("FASE5"));
+        Venceu(Script<Caminhao2>().tfim, Script<Caminhao2>().moedas, "Voce Conseguiu", "FASE5");
     }
 
     [Fact]
