@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.AI;
 
 /// <summary>
-/// Escort-level enemy: the player's distance decides the target. Within 10 units it aims and drives
-/// at the truck (caminhao); within 50 it attacks the player.
+/// Escort-level enemy: with the truck (caminhao) within 10 units it aims, shoots and drives at the
+/// truck; otherwise, with the player within 50, it attacks the player.
 /// </summary>
 public class Inimigo3 : MonoBehaviour
 {
@@ -47,14 +47,11 @@ public class Inimigo3 : MonoBehaviour
 
         distanciaz = transform.position.z - player.transform.position.z;
         distanciax = transform.position.x - player.transform.position.x;
-        // These truck offsets are calculated but never used in a branch; range checks and stop
-        // distances always use the player offsets.
         distanciazcaminhao = transform.position.z - caminhao.transform.position.z;
         distanciaxcaminhao = transform.position.x - caminhao.transform.position.x;
 
-        // This 10-unit test must come first, because the 50-unit range contains it; swapping the
-        // order would mean the truck is never targeted.
-        if(distanciax<=10 && distanciaz<=10 && distanciax>=-10 && distanciaz>=-10)
+        // The truck within 10 units comes first: then the tank turns on it instead of the player.
+        if(distanciaxcaminhao<=10 && distanciazcaminhao<=10 && distanciaxcaminhao>=-10 && distanciazcaminhao>=-10)
         {
             torreta.gameObject.transform.LookAt(caminhao.transform.position);
 
@@ -70,9 +67,7 @@ public class Inimigo3 : MonoBehaviour
             }
             if(vida>30)
             {
-                // Chasing the truck still stops based on player offsets: with the player 3 units
-                // away the tank holds position wherever the truck is.
-                if(distanciax>5 || distanciaz>5)
+                if(distanciaxcaminhao>5 || distanciazcaminhao>5)
                 {
                     agent.SetDestination(caminhao.transform.position);
                 }

@@ -82,17 +82,23 @@ public class RegrasTests : Jogo
     }
 
     [Fact]
-    public void Inimigo3_MiraNoCaminhaoSoComOPlayerADez()
+    public void Inimigo3_MiraNoCaminhaoSoComOCaminhaoADez()
     {
         Carregar("game3");
-        GameObject tanque = Objeto("inimigo1");
+        GameObject tanque = Objeto("inimigo3");
         GameObject player = Objeto("player");
+        GameObject caminhao = Objeto("caminhao");
+        NavMeshAgent agent = tanque.GetComponent<NavMeshAgent>();
         player.transform.position = tanque.transform.position + new Vector3(-8, 0, 0);
         Engine.Frame(Cenas.Quadro);
-        Assert.Equal(Objeto("caminhao").transform.position, tanque.GetComponent<NavMeshAgent>().destination);
-        player.transform.position = tanque.transform.position + new Vector3(-11, 0, 0);
+        Assert.Equal(player.transform.position, agent.destination);
+        player.transform.position = new Vector3(0, 0, 0);
+        caminhao.transform.position = tanque.transform.position + new Vector3(-9, 0, -8);
         Engine.Frame(Cenas.Quadro);
-        Assert.Equal(player.transform.position, tanque.GetComponent<NavMeshAgent>().destination);
+        Assert.Equal(caminhao.transform.position, agent.destination);
+        caminhao.transform.position = tanque.transform.position + new Vector3(-4, 0, -4);
+        Engine.Frame(Cenas.Quadro);
+        Assert.Equal(tanque.transform.position, agent.destination);
     }
 
     [Fact]

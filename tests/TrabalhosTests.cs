@@ -198,8 +198,9 @@ public class TrabalhosTests : Jogo
         Cenas.Clicar("ConectarGoogle");
         Vector3 player = Objeto("player").transform.position;
         Cenas.Esperar(2.5f);
-        Assert.Equal(10, Array.FindAll(Objetos(), o => o.name == "Bala(Clone)").Length);
-        Assert.All(Array.FindAll(Objetos(), o => o.GetComponent<Inimigo>() != null), o => Assert.Equal(player, o.GetComponent<NavMeshAgent>().destination));
+        // inimigo5 is out of range
+        Assert.Equal(8, Array.FindAll(Objetos(), o => o.name == "Bala(Clone)").Length);
+        Assert.All(Array.FindAll(Objetos(), o => o.GetComponent<Inimigo>() != null && o.name != "inimigo5"), o => Assert.Equal(player, o.GetComponent<NavMeshAgent>().destination));
         Cenas.Atingir("inimigo1", "bala", 4);
         Assert.NotNull(Objeto("inimigo1"));
         Cenas.Atingir("inimigo1", "bala");

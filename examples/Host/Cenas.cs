@@ -119,7 +119,7 @@ public static class Cenas
             Script<linguagemlv1>(new GameObject("linguagemlv1"));
             for (int i = 1; i <= 5; i++)
             {
-                Tanque<Inimigo>("inimigo" + i, new Vector3(4 * i, 0, 20 - 3 * i), player, ("eliminacoes", contador), ("tempoparado", 5f), ("distanciamaxima", 20f));
+                Tanque<Inimigo>("inimigo" + i, new Vector3(i < 5 ? 4 * i : 40, 0, 20 - 3 * i), player, ("eliminacoes", contador), ("tempoparado", 5f), ("distanciamaxima", 20f));
             }
             return;
         }
@@ -147,7 +147,7 @@ public static class Cenas
             Script<Linguagemlv3>(new GameObject("Linguagemlv3"));
             for (int i = 1; i <= 3; i++)
             {
-                Tanque<Inimigo3>("inimigo" + i, new Vector3(12 * i, 0, 20), player, ("caminhao", caminhao));
+                Tanque<Inimigo3>("inimigo" + i, i < 3 ? new Vector3(12 * i, 0, 20) : new Vector3(30, 0, 8), player, ("caminhao", caminhao));
             }
             return;
         }
@@ -157,7 +157,7 @@ public static class Cenas
         }
     }
 
-    /// <summary>An enemy tank in range of the player, with its own GameService, agent, turret, muzzle, sound and prefabs.</summary>
+    /// <summary>An enemy tank, with its own GameService, agent, turret, muzzle, sound and prefabs.</summary>
     static void Tanque<T>(string nome, Vector3 posicao, GameObject player, params (string, object)[] campos) where T : MonoBehaviour, new()
     {
         GameObject tanque = new GameObject(nome) { tag = "Inimigo" };
