@@ -207,10 +207,9 @@ public class AlteraSkin : MonoBehaviour
         else
         {
 
-            // All three branches set the same Portuguese text, whatever the language.
             if (PlayerPrefs.GetString("linguagem") == "es")
             {
-                valor.text = "Comprar por 50 Moedas";
+                valor.text = "Comprar por 50 Monedas";
             }
             else if (PlayerPrefs.GetString("linguagem") == "pt")
             {
@@ -218,7 +217,7 @@ public class AlteraSkin : MonoBehaviour
             }
             else
             {
-                valor.text = "Comprar por 50 Moedas";
+                valor.text = "Buy for 50 Coins";
             }
 
         }

@@ -57,7 +57,7 @@ public class Base2 : MonoBehaviour {
 
 
         // Both end checks run in the same frame. If the timer ends as the base dies, the failure
-        // text written later wins.
+        // written later wins and hides the next-level button again.
         if (tempo >= 60)
         {
             //congela a tela recompensa do player 
@@ -106,6 +106,7 @@ public class Base2 : MonoBehaviour {
             tfim.text = "Você Falhou";
             //texto da recompensa da tela de fim de fase
             recompensa.text = "10";
+            proximafase.SetActive(false);
         }
     }
 

@@ -58,9 +58,9 @@ public class Caminhao : MonoBehaviour {
         //move o caminhão para a frente caso ele nao bateu na base inimiga
         if (!chegou)
         {
-            // The move is per frame and is not scaled by deltaTime, so the speed depends on frame
-            // rate.
-            transform.Translate(velocidade, 0, 0);
+            // velocidade is per second: scaled by deltaTime, so frame rate does not change it and
+            // frozen time stops it.
+            transform.Translate(velocidade * Time.deltaTime, 0, 0);
         }
         //caso o caminhão tenha saido da tela ele para de andar e ganha recompensa
         else if (chegou)
@@ -102,6 +102,8 @@ public class Caminhao : MonoBehaviour {
             tfim.text = "Voce Falhou";
             // Here the reward text goes in moedas and the result in tfim, unlike Base.
             moedas.text = "10";
+            // Hides the next-level button that the arrival may have shown.
+            proximolv.SetActive(false);
             //para o tempo
             Time.timeScale = 0;
 

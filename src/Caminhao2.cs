@@ -59,8 +59,8 @@ public class Caminhao2 : MonoBehaviour {
         //move o caminhão para a frente caso ele nao bateu na base inimiga
         if (!chegou)
         {
-            // Moves along negative X, opposite to Caminhao.
-            transform.Translate(-velocidade, 0, 0);
+            // Moves along negative X, opposite to Caminhao, velocidade a second.
+            transform.Translate(-velocidade * Time.deltaTime, 0, 0);
         }
         //caso o caminhão tenha chegado ao destino o player perde a fase
         else if (chegou)

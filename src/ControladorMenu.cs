@@ -31,10 +31,8 @@ public class ControladorMenu : MonoBehaviour
             Destroy(Tanks);
 
             //instancia um tanque na parte central e começa a andar 
-            Instantiate(ITanks, new Vector3(325, 202, 0), new Quaternion(0, 0, 0, 0));
-            // Finds the new instance by tag so the next cycle destroys it. This depends on the
-            // prefab being tagged "Tanks".
-            Tanks = GameObject.FindGameObjectWithTag("Tanks");
+            // Keeps the new instance so the next cycle destroys it.
+            Tanks = Instantiate(ITanks, new Vector3(325, 202, 0), new Quaternion(0, 0, 0, 1));
             //zera o tempo 
             tempo = 0;
         }

@@ -71,9 +71,8 @@ public class Inimigo : MonoBehaviour
             }
             if(vida>30)
             {
-                // Only positive offsets are tested, so a tank on the far side of the player
-                // (negative x and z) stops instead of closing in.
-                if(distanciax>5 || distanciaz>5)
+                // Closes in until it is within 5 on both x and z, from either side of the player.
+                if(distanciax>5 || distanciaz>5 || distanciax<-5 || distanciaz<-5)
                 {
                     agent.SetDestination(player.transform.position);
                 }
@@ -117,8 +116,8 @@ public class Inimigo : MonoBehaviour
             Instantiate(Explosao,transform.position,transform.rotation);
             if(temsom)
             {
-                som.clip = explosao;
-                som.Play(); 
+                // Played apart from the tank, so its removal does not cut the sound off.
+                AudioSource.PlayClipAtPoint(explosao, transform.position);
             }
             // Parses the kill counter text; it must hold a plain integer or int.Parse throws and
             // the tank is never destroyed.
@@ -126,8 +125,6 @@ public class Inimigo : MonoBehaviour
             eliminado+=1;
             eliminacoes.text = string.Empty + eliminado;
             GetComponent<GameService>().primeirakill();
-            // Destroying the GameObject also destroys som, which sits on it, so the explosion
-            // sound can be cut off right away.
             Destroy(transform.gameObject);
         }
     }

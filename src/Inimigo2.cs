@@ -63,9 +63,8 @@ public class Inimigo2 : MonoBehaviour
             }
             if(vida>30)
             {
-                // Only positive offsets are tested, so the tank holds still whenever it is on the
-                // negative side of the player on both axes.
-                if(distanciax>5 || distanciaz>5)
+                // Closes in until it is within 5 on both x and z, from either side of the player.
+                if(distanciax>5 || distanciaz>5 || distanciax<-5 || distanciaz<-5)
                 {
                     agent.SetDestination(player.transform.position);
                 }
@@ -94,8 +93,8 @@ public class Inimigo2 : MonoBehaviour
             Instantiate(Explosao,transform.position,transform.rotation);
             if(temsom)
             {
-                som.clip = explosao;
-                som.Play(); 
+                // Played apart from the tank, so its removal does not cut the sound off.
+                AudioSource.PlayClipAtPoint(explosao, transform.position);
             }
             // primeirakill must be on a GameService attached to this same GameObject; if it is
             // missing, GetComponent returns null and this throws.

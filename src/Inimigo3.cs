@@ -67,7 +67,7 @@ public class Inimigo3 : MonoBehaviour
             }
             if(vida>30)
             {
-                if(distanciaxcaminhao>5 || distanciazcaminhao>5)
+                if(distanciaxcaminhao>5 || distanciazcaminhao>5 || distanciaxcaminhao<-5 || distanciazcaminhao<-5)
                 {
                     agent.SetDestination(caminhao.transform.position);
                 }
@@ -102,7 +102,7 @@ public class Inimigo3 : MonoBehaviour
             }
             if(vida>30)
             {
-                if(distanciax>5 || distanciaz>5)
+                if(distanciax>5 || distanciaz>5 || distanciax<-5 || distanciaz<-5)
                 {
                     agent.SetDestination(player.transform.position);
                 }
@@ -128,8 +128,8 @@ public class Inimigo3 : MonoBehaviour
             Instantiate(Explosao,transform.position,transform.rotation);
             if(temsom)
             {
-                som.clip = explosao;
-                som.Play(); 
+                // Played apart from the tank, so its removal does not cut the sound off.
+                AudioSource.PlayClipAtPoint(explosao, transform.position);
             }
             GetComponent<GameService>().primeirakill();
             Destroy(transform.gameObject);

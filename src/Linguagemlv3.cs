@@ -38,7 +38,7 @@ public class Linguagemlv3  : MonoBehaviour
         {
             nivel.text = "Nivel";
             infobase.text = "Estado del Camión";
-            objetivo.text = "Objetivo:\nSeleccione el camión";
+            objetivo.text = "Objetivo:\nEscolte el camión";
             resultado.text = "Moriste";
             novojogo.text = "Nuevo juego";
             this.menu.text = "Menú";

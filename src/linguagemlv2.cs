@@ -35,8 +35,7 @@ public class Linguagemlv2 : MonoBehaviour
         // Values other than "es" and "pt", or no value, use English.
         if(PlayerPrefs.GetString("linguagem") == "es"){
             nivel.text = "Nivel";
-            // The Spanish branch uses the same base-status text as the Portuguese branch.
-            infobase.text = "Estado da Base";
+            infobase.text = "Estado de la base";
             objetivo.text = "Objetivo:\nDestruir la base enemiga";
             resultado.text = "Moriste";
             novojogo.text = "Nuevo juego";

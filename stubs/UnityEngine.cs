@@ -30,13 +30,15 @@ namespace UnityEngine
             return copia;
         }
 
-        /// <summary>Takes the object out of the scene; its scripts get no more calls.</summary>
+        internal static readonly List<GameObject> destruidos = new List<GameObject>();
+
+        /// <summary>Its scripts get no more calls; it leaves the scene at the end of the frame, as in Unity.</summary>
         public static void Destroy(Object obj)
         {
             if (obj is GameObject go)
             {
                 go.naCena = false;
-                SceneManager.objetos.Remove(go);
+                destruidos.Add(go);
             }
         }
     }
@@ -167,6 +169,11 @@ namespace UnityEngine
                     }
                 }
             }
+            foreach (GameObject o in Object.destruidos)
+            {
+                SceneManager.objetos.Remove(o);
+            }
+            Object.destruidos.Clear();
         }
     }
 
@@ -311,6 +318,15 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
+
+        /// <summary>A new object at the point plays the clip.</summary>
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+        {
+            AudioSource s = new GameObject("One shot audio").AddComponent<AudioSource>();
+            s.transform.position = position;
+            s.clip = clip;
+            s.Play();
+        }
     }
 
     public class Collider : Component { }

@@ -18,7 +18,7 @@ public class RegrasTests : Jogo
         Assert.Equal("", PlayerPrefs.GetString("skin"));
         Assert.Equal("", PlayerPrefs.GetString("sk2"));
         Assert.Equal(0, PlayerPrefs.GetInt("qtdskin"));
-        Assert.Equal("Comprar por 50 Moedas", Texto("valor"));
+        Assert.Equal("Buy for 50 Coins", Texto("valor"));
     }
 
     [Fact]
@@ -96,9 +96,25 @@ public class RegrasTests : Jogo
         caminhao.transform.position = tanque.transform.position + new Vector3(-9, 0, -8);
         Engine.Frame(Cenas.Quadro);
         Assert.Equal(caminhao.transform.position, agent.destination);
+        caminhao.transform.position = tanque.transform.position + new Vector3(9, 0, 8);
+        Engine.Frame(Cenas.Quadro);
+        Assert.Equal(caminhao.transform.position, agent.destination);
         caminhao.transform.position = tanque.transform.position + new Vector3(-4, 0, -4);
         Engine.Frame(Cenas.Quadro);
         Assert.Equal(tanque.transform.position, agent.destination);
+    }
+
+    [Theory]
+    [InlineData("game")]
+    [InlineData("game2")]
+    [InlineData("game3")]
+    public void Inimigo_PersegueOPlayerDoLadoNegativo(string cena)
+    {
+        Carregar(cena);
+        GameObject tanque = Objeto("inimigo1");
+        Objeto("player").transform.position = tanque.transform.position + new Vector3(10, 0, 10);
+        Engine.Frame(Cenas.Quadro);
+        Assert.Equal(Objeto("player").transform.position, tanque.GetComponent<NavMeshAgent>().destination);
     }
 
     [Fact]

@@ -92,6 +92,8 @@ public class TrabalhosTests : Jogo
         Assert.Null(Objeto("Tanks"));
         Assert.Equal(Objeto("ITanks(Clone)"), Script<ControladorMenu>().Tanks);
         Assert.True(Script<ControladorMenu>().Tanks.activeSelf);
+        Cenas.Esperar(10);
+        Assert.Single(Array.FindAll(Objetos(), o => o.name == "ITanks(Clone)"));
     }
 
     [Fact]
@@ -233,7 +235,7 @@ public class TrabalhosTests : Jogo
     [Theory]
     [InlineData("game", "Objetivo:\nEliminar todos")]
     [InlineData("game2", "Objetivo:\nDestruir la base enemiga")]
-    [InlineData("game3", "Objetivo:\nSeleccione el camión")]
+    [InlineData("game3", "Objetivo:\nEscolte el camión")]
     [InlineData("game4", "Objetivo:\nProteger la base durante 1 minuto")]
     [InlineData("game5", "Objetivo: \nDestruir el camión enemigo antes de llegar a la base")]
     public void TextosDaFase_NaLinguagemSalvaESomAlterna(string cena, string objetivo)

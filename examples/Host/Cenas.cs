@@ -135,14 +135,14 @@ public static class Cenas
         }
         else if (nome == "game5" || nome == "game10")
         {
-            Script<Caminhao2>(new GameObject("caminhao"), ("gp", gp), ("fim", fim), ("proximolv", proxima), ("velocidade", 0.05f));
+            Script<Caminhao2>(new GameObject("caminhao"), ("gp", gp), ("fim", fim), ("proximolv", proxima), ("velocidade", 3f));
             new GameObject("destino") { tag = "destino" }.transform.position = new Vector3(-100, 0, 0);
             Script<Linguagemlv5>(new GameObject("Linguagemlv5"));
         }
         else
         {
             GameObject caminhao = new GameObject("caminhao");
-            Script<Caminhao>(caminhao, ("gp", gp), ("fim", fim), ("proximolv", proxima), ("velocidade", 0.05f));
+            Script<Caminhao>(caminhao, ("gp", gp), ("fim", fim), ("proximolv", proxima), ("velocidade", 3f));
             new GameObject("destino") { tag = "destino" }.transform.position = new Vector3(100, 0, 0);
             Script<Linguagemlv3>(new GameObject("Linguagemlv3"));
             for (int i = 1; i <= 3; i++)
