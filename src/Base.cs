@@ -95,7 +95,7 @@ public class Base : MonoBehaviour
             //reduz a vida da base
             vida -= 20;
             //instancia o objeto que o objeto de explosao 
-            GameObject prefab = Instantiate(explosao, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
+            Instantiate(explosao, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
 
         }
 

@@ -57,7 +57,7 @@ public class Inimigo : MonoBehaviour
         // range, one at (26, 0, 0) is not.
         if(distanciax<=25 && distanciaz<=25 && distanciax>=-25 && distanciaz>=-25)
         {
-            torreta.gameObject.transform.LookAt(player.transform.position);
+            torreta.transform.LookAt(player.transform.position);
 
             if(taxa >= 1)
             {
@@ -123,9 +123,9 @@ public class Inimigo : MonoBehaviour
             // the tank is never destroyed.
             int eliminado = int.Parse(eliminacoes.text);
             eliminado+=1;
-            eliminacoes.text = string.Empty + eliminado;
+            eliminacoes.text = "" + eliminado;
             GetComponent<GameService>().primeirakill();
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
     }
 

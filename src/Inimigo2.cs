@@ -49,7 +49,7 @@ public class Inimigo2 : MonoBehaviour
         // counts as in range.
         if(distanciax<=50 && distanciaz<=50 && distanciax>=-50 && distanciaz>=-50)
         {
-            torreta.gameObject.transform.LookAt(player.transform.position);
+            torreta.transform.LookAt(player.transform.position);
 
             if(taxa >= 1)
             {
@@ -99,7 +99,7 @@ public class Inimigo2 : MonoBehaviour
             // primeirakill must be on a GameService attached to this same GameObject; if it is
             // missing, GetComponent returns null and this throws.
             GetComponent<GameService>().primeirakill();
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
     }
 

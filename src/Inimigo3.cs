@@ -53,7 +53,7 @@ public class Inimigo3 : MonoBehaviour
         // The truck within 10 units comes first: then the tank turns on it instead of the player.
         if(distanciaxcaminhao<=10 && distanciazcaminhao<=10 && distanciaxcaminhao>=-10 && distanciazcaminhao>=-10)
         {
-            torreta.gameObject.transform.LookAt(caminhao.transform.position);
+            torreta.transform.LookAt(caminhao.transform.position);
 
             if(taxa >= 1)
             {
@@ -88,7 +88,7 @@ public class Inimigo3 : MonoBehaviour
         }
         else if(distanciax<=50 && distanciaz<=50 && distanciax>=-50 && distanciaz>=-50)
         {
-            torreta.gameObject.transform.LookAt(player.transform.position);
+            torreta.transform.LookAt(player.transform.position);
 
             if(taxa >= 1)
             {
@@ -132,7 +132,7 @@ public class Inimigo3 : MonoBehaviour
                 AudioSource.PlayClipAtPoint(explosao, transform.position);
             }
             GetComponent<GameService>().primeirakill();
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
     }
 
