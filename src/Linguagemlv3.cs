@@ -41,7 +41,7 @@ public class Linguagemlv3  : MonoBehaviour
             objetivo.text = "Objetivo:\nEscolte el camión";
             resultado.text = "Moriste";
             novojogo.text = "Nuevo juego";
-            this.menu.text = "Menú";
+            menu.text = "Menú";
             proximo.text = "Siguiente";
             continuar.text = "Continuar";
             menu2.text = "Menú";
@@ -52,7 +52,7 @@ public class Linguagemlv3  : MonoBehaviour
             objetivo.text = "Objetivo:\nEscolte o caminhão";
             resultado.text = "Você Morreu";
             novojogo.text = "Novo Jogo";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Proximo";
             continuar.text = "Continuar";
             menu2.text = "Menu";
@@ -64,7 +64,7 @@ public class Linguagemlv3  : MonoBehaviour
             objetivo.text = "Objective: \nEscort the truck";
             resultado.text = "You Died";
             novojogo.text = "New Game";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Next";
             continuar.text = "Continue";
             menu2.text = "Menu";

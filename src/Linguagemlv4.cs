@@ -45,7 +45,7 @@ public class Linguagemlv4  : MonoBehaviour
             objetivo.text = "Objetivo:\nProteger la base durante 1 minuto";
             resultado.text = "Moriste";
             novojogo.text = "Nuevo juego";
-            this.menu.text = "Menú";
+            menu.text = "Menú";
             proximo.text = "Siguiente";
             continuar.text = "Continuar";
             menu2.text = "Menú";
@@ -57,7 +57,7 @@ public class Linguagemlv4  : MonoBehaviour
             objetivo.text = "Objetivo:\nProteja a base por 1 minuto";
             resultado.text = "Você Morreu";
             novojogo.text = "Novo Jogo";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Proximo";
             continuar.text = "Continuar";
             menu2.text = "Menu";
@@ -70,7 +70,7 @@ public class Linguagemlv4  : MonoBehaviour
             objetivo.text = "Objective:\nProtect the base for 1 minute";
             resultado.text = "You Died";
             novojogo.text = "New Game";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Next";
             continuar.text = "Continue";
             menu2.text = "Menu";

@@ -45,7 +45,7 @@ public class Linguagemlv5  : MonoBehaviour
             objetivo.text = "Objetivo: \nDestruir el camión enemigo antes de llegar a la base";
             resultado.text = "Moriste";
             novojogo.text = "Nuevo juego";
-            this.menu.text = "Menú";
+            menu.text = "Menú";
             proximo.text = "Siguiente";
             continuar.text = "Continuar";
             menu2.text = "Menú";
@@ -56,7 +56,7 @@ public class Linguagemlv5  : MonoBehaviour
             objetivo.text = "Objetivo:\nDestrua o Caminhão Inimigo antes dele chegar na base";
             resultado.text = "Você Morreu";
             novojogo.text = "Novo Jogo";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Proximo";
             continuar.text = "Continuar";
             menu2.text = "Menu";
@@ -68,7 +68,7 @@ public class Linguagemlv5  : MonoBehaviour
             objetivo.text = "Objective: \nDestroy the Enemy Truck before it reaches the base";
             resultado.text = "You Died";
             novojogo.text = "New Game";
-            this.menu.text = "Menu";
+            menu.text = "Menu";
             proximo.text = "Next";
             continuar.text = "Continue";
             menu2.text = "Menu";

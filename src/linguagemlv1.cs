@@ -11,10 +11,7 @@ public class linguagemlv1 : MonoBehaviour
     public Text objetivo;
     public Text resultado;
     public Text novojogo;
-    /// <summary>
-    /// "new" hides the inherited member of the same name, so this field is the menu label Text.
-    /// </summary>
-    public new Text menu;
+    public Text menu;
     public Text proximo;
     public Text continuar;
     public Text menu2;

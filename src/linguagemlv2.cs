@@ -10,7 +10,7 @@ public class Linguagemlv2 : MonoBehaviour
     public Text objetivo;
     public Text resultado;
     public Text novojogo;
-    public new Text menu;
+    public Text menu;
     public Text proximo;
     public Text continuar;
     public Text menu2;
