@@ -20,7 +20,7 @@ public class Cameramenu : MonoBehaviour {
 	void Update () {
 
         //gira a camera em torno do alvo 
-        transform.RotateAround(target.transform.position, new Vector3(0, 1, 0), velocidaderotacao * Time.deltaTime);
+        transform.RotateAround(target.transform.position, Vector3.up, velocidaderotacao * Time.deltaTime);
 
 
     }

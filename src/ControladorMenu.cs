@@ -32,7 +32,7 @@ public class ControladorMenu : MonoBehaviour
 
             //instancia um tanque na parte central e começa a andar 
             // Keeps the new instance so the next cycle destroys it.
-            Tanks = Instantiate(ITanks, new Vector3(325, 202, 0), new Quaternion(0, 0, 0, 1));
+            Tanks = Instantiate(ITanks, new Vector3(325, 202, 0), Quaternion.identity);
             //zera o tempo 
             tempo = 0;
         }

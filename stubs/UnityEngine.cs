@@ -180,7 +180,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         public Vector3 position;
-        public Quaternion rotation = new Quaternion(0, 0, 0, 1);
+        public Quaternion rotation = Quaternion.identity;
 
         /// <summary>Moves along the object's own axes.</summary>
         public void Translate(float x, float y, float z) =>
@@ -221,6 +221,8 @@ namespace UnityEngine
             this.z = z;
         }
 
+        public static Vector3 up => new Vector3(0, 1, 0);
+
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
@@ -240,6 +242,8 @@ namespace UnityEngine
             this.z = z;
             this.w = w;
         }
+
+        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
         internal N.Quaternion Num => new N.Quaternion(x, y, z, w);
         internal static Quaternion De(N.Quaternion q) => new Quaternion(q.X, q.Y, q.Z, q.W);
