@@ -158,7 +158,7 @@ public class AlteraSkin : MonoBehaviour
             {
                 gp.compre10skins();
             }
-            // This is always true here, because line 128 just set the key.
+            // This is always true here, because the key was just set above.
             if (PlayerPrefs.GetString(auxskin) == "on")
             {
 
